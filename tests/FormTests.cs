@@ -1,0 +1,232 @@
+using System;
+using System.Drawing.Printing;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using PMT;
+using PMT.Properties;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PMT.Tests
+{
+    /// <summary>
+    /// Drives Form1 and frmListe as the program joins them, on an X display (Xvfb), in the
+    /// users' locale; each test starts from an empty registry key, as on first start.
+    /// </summary>
+    public class FormTests : IDisposable
+    {
+        private readonly Form1 form;
+
+        public FormTests()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("nb-NO");
+            Registry.CurrentUser.DeleteSubKeyTree(Resources.RegisterSted.Substring("HKEY_CURRENT_USER\\".Length), false);
+            form = Start();
+        }
+
+        public void Dispose() => form.Dispose();
+
+        private static Form1 Start()
+        {
+            var started = new Form1();
+            started.Show();
+            return started;
+        }
+
+        private static double Amount(Control label) => double.Parse(label.Text, NumberStyles.Currency);
+
+        private static bool Refused(TextBox box, char key)
+        {
+            var e = new KeyPressEventArgs(key);
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { e });
+            return e.Handled;
+        }
+
+        /// <summary>Runs act on the next modal form that open shows, then returns.</summary>
+        private static void WhenShown<T>(Action open, Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (shown == null) return;
+                timer.Stop();
+                act(shown);
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
+        }
+
+        private frmListe.ListeDto PlanOf(Action<frmListe> act)
+        {
+            frmListe.ListeDto dto = null;
+            WhenShown<frmListe>(form.cmdListe.PerformClick, plan =>
+            {
+                dto = plan.listeDto;
+                act(plan);
+                plan.cmdLukk.PerformClick();
+            });
+            return dto;
+        }
+
+        [Fact]
+        public void FirstStartIsNorwegianAt150()
+        {
+            Assert.Equal("Annuitetslån kalkulator", form.Text);
+            Assert.Equal("Regn ut", form.cmdRegn.Text);
+            Assert.Equal("Antall mnd.", form.Label3.Text);
+            Assert.True(form.mnuSprakNorsk.Checked);
+            Assert.Equal(150, form.Left);
+            Assert.Equal(150, form.Top);
+        }
+
+        [Fact]
+        public void CalculateGivesMonthlyPaymentAndTotal()
+        {
+            form.cmdRegn.PerformClick();
+
+            Assert.StartsWith("kr", form.lblAvdrag.Text);
+            Assert.Equal(3319, Amount(form.lblAvdrag));
+            Assert.Equal(995844, Amount(form.Controls["lblTotal"]));
+        }
+
+        [Fact]
+        public void EnterWithDueAtStartGivesTheSmallerPayment()
+        {
+            form.RadioButton2.Checked = true;
+            form.txtRente.Text = "3,6";
+
+            typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { Keys.Enter });
+
+            Assert.Equal(3531, Amount(form.lblAvdrag));
+            Assert.Equal(1059427, Amount(form.Controls["lblTotal"]));
+        }
+
+        [Fact]
+        public void InputFiltersLetDigitsAndOneDecimalCommaThrough()
+        {
+            Assert.False(Refused(form.txtLan, '7'));
+            Assert.False(Refused(form.txtLan, '\b'));
+            Assert.True(Refused(form.txtLan, ','));
+            Assert.True(Refused(form.txtMnd, 'a'));
+            Assert.False(Refused(form.txtRente, ','));
+            Assert.True(Refused(form.txtRente, '.'));
+            form.txtRente.Text = "3,5";
+            Assert.True(Refused(form.txtRente, ','));
+        }
+
+        [Fact]
+        public void YearBoxConvertsThePeriodAndTheCalculationStaysInMonths()
+        {
+            form.chkYear.Checked = true;
+            Assert.Equal("25", form.txtMnd.Text);
+            Assert.Equal("Antall år", form.Label3.Text);
+
+            form.cmdRegn.PerformClick();
+            Assert.Equal(3319, Amount(form.lblAvdrag));
+
+            form.chkYear.Checked = false;
+            Assert.Equal("300", form.txtMnd.Text);
+            Assert.Equal("Antall mnd.", form.Label3.Text);
+        }
+
+        [Fact]
+        public void PaymentPlanHasAMonthlyRowYearlySubtotalsAndATotal()
+        {
+            string[] rows = null;
+            PlanOf(plan =>
+            {
+                rows = plan.List1.Items.Cast<string>().ToArray();
+                Assert.Equal("Nedbetalingsplan", plan.Text);
+                Assert.StartsWith("Periode-år", plan.lblTop.Text);
+                Assert.Equal(150, plan.Left);
+            });
+
+            Assert.Equal(300 + 25 * 3 + 2, rows.Length);
+            Assert.StartsWith("01-1\t\t", rows[0]);
+            Assert.StartsWith("År 1\t\t", rows[13]);
+            Assert.StartsWith("Total \t\t", rows[rows.Length - 2]);
+        }
+
+        [Fact]
+        public void PaymentPlanInYearsDueAtStartStillListsEveryMonth()
+        {
+            form.chkYear.Checked = true;
+            form.RadioButton2.Checked = true;
+
+            string[] rows = null;
+            PlanOf(plan => rows = plan.List1.Items.Cast<string>().ToArray());
+
+            Assert.Equal(300 + 25 * 3 + 2, rows.Length);
+            Assert.StartsWith("12-25\t\t3 311\t\t", rows[rows.Length - 6].Replace('\u00a0', ' '));
+        }
+
+        [Fact]
+        public void ClosingThePlanSavesItsPositionForTheNextOpening()
+        {
+            PlanOf(plan => plan.Location = new System.Drawing.Point(300, 200));
+
+            var left = 0;
+            PlanOf(plan => left = plan.Left);
+
+            Assert.Equal("300", Registry.GetValue(Resources.RegisterSted, "Left2", null)?.ToString());
+            Assert.Equal(300, left);
+        }
+
+        [Fact]
+        public void EnglishSwitchesEveryTextAndThePlan()
+        {
+            form.chkYear.Checked = true;
+            form.mnuSprakEngelsk.PerformClick();
+
+            Assert.Equal("Annuity loan calculator", form.Text);
+            Assert.Equal("Calculate", form.cmdRegn.Text);
+            Assert.Equal("&File", form.mnuFil.Text);
+            Assert.Equal("Years", form.Label3.Text);
+            Assert.False(form.mnuSprakNorsk.Checked);
+            string[] rows = null;
+            var top = "";
+            PlanOf(plan => { rows = plan.List1.Items.Cast<string>().ToArray(); top = plan.lblTop.Text; });
+            Assert.StartsWith("Period-year", top);
+            Assert.StartsWith("Year 1\t\t", rows[13]);
+
+            form.mnuSprakNorsk.PerformClick();
+            Assert.Equal("Regn ut", form.cmdRegn.Text);
+            Assert.Equal("Antall år", form.Label3.Text);
+        }
+
+        [Fact]
+        public void AboutShowsVersionAndCompanyOnceAfterEachLanguageChange()
+        {
+            form.mnuSprakEngelsk.PerformClick();
+            form.mnuSprakNorsk.PerformClick();
+
+            Assert.Equal("Versjon 1.0.0", form.mnuOm1.Text);
+            Assert.Equal("Laget av JJ Software", form.mnuOm2.Text);
+            Assert.Equal("Copyright© JJ Software", form.mnuOm3.Text);
+        }
+
+        [Fact]
+        public void ExitSavesPositionAndLanguageForTheNextStart()
+        {
+            form.mnuSprakEngelsk.PerformClick();
+            form.Location = new System.Drawing.Point(220, 180);
+
+            form.mnuFilAvslutt.PerformClick();
+
+            Assert.False(form.Visible);
+            using (var next = Start())
+            {
+                Assert.Equal("Calculate", next.cmdRegn.Text);
+                Assert.Equal(220, next.Left);
+                Assert.Equal(180, next.Top);
+            }
+        }
+    }
+}
