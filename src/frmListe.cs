@@ -136,10 +136,10 @@ namespace PMT
                 // Principal part of payment i, which runs from 1 to payment; the loan is passed
                 // negative so the result comes out positive.
                 thisPayment = Financial.PPmt(rente / 12, i, payment, -sum, 0, usedDueDate);
-                thisPayment = (thisPayment + 0.005) * 100 / 100;
+                thisPayment = Math.Floor((thisPayment + 0.005) * 100) / 100;
                 // Interest is what is left of the fixed payment after the principal part.
                 interest = monthlyPay - thisPayment;
-                interest = (interest + 0.005) * 100 / 100;
+                interest = Math.Floor((interest + 0.005) * 100) / 100;
 
                 totPayment = totPayment + thisPayment;
                 totMonthly = totMonthly + monthlyPay;

@@ -40,6 +40,10 @@ namespace PMT.Tests
 
         private static double Amount(Control label) => double.Parse(label.Text, NumberStyles.Currency);
 
+        /// <summary>The figures of a plan row, after its label.</summary>
+        private static double[] Figures(string row) =>
+            row.Split(new[] { '\t' }, StringSplitOptions.RemoveEmptyEntries).Skip(1).Select(f => double.Parse(f, NumberStyles.Number)).ToArray();
+
         private static bool Refused(TextBox box, char key)
         {
             var e = new KeyPressEventArgs(key);
@@ -151,7 +155,12 @@ namespace PMT.Tests
             Assert.Equal(300 + 25 * 3 + 2, rows.Length);
             Assert.StartsWith("01-1\t\t", rows[0]);
             Assert.StartsWith("År 1\t\t", rows[13]);
+            Assert.StartsWith("12-25\t\t", rows[rows.Length - 6]);
+            Assert.Equal(0, Figures(rows[rows.Length - 6])[3]);
             Assert.StartsWith("Total \t\t", rows[rows.Length - 2]);
+            var total = Figures(rows[rows.Length - 2]);
+            Assert.Equal(700000, total[1]);
+            Assert.Equal(total[0], total[1] + total[2]);
         }
 
         [Fact]
@@ -164,7 +173,8 @@ namespace PMT.Tests
             PlanOf(plan => rows = plan.List1.Items.Cast<string>().ToArray());
 
             Assert.Equal(300 + 25 * 3 + 2, rows.Length);
-            Assert.StartsWith("12-25\t\t3 311\t\t", rows[rows.Length - 6].Replace('\u00a0', ' '));
+            Assert.StartsWith("12-25\t\t", rows[rows.Length - 6]);
+            Assert.Equal(3311, Figures(rows[rows.Length - 6])[0]);
         }
 
         [Fact]
