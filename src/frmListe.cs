@@ -266,12 +266,12 @@ namespace PMT
             {
                 e.Graphics.DrawString(printList[i], printer, Brushes.Black, lmargin, topmargin);
                 topmargin = topmargin + printer.Height;
-                // When a row passes the bottom margin, another page is requested and rows before
-                // index i are dropped so the next call continues from there.
+                // When a row passes the bottom margin, another page is requested and rows up to
+                // and including index i are dropped so the next call continues after it.
                 if (topmargin > e.MarginBounds.Bottom)
                 {
                     e.HasMorePages = true;
-                    printList.RemoveRange(0, i);
+                    printList.RemoveRange(0, i + 1);
                     return;
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.Linq;
@@ -51,13 +52,13 @@ namespace PMT.Tests
             return e.Handled;
         }
 
-        /// <summary>Runs act on the next modal form that open shows, then returns.</summary>
-        private static void WhenShown<T>(Action open, Action<T> act) where T : Form
+        /// <summary>Runs act on the first open form that fits which, once open has shown it.</summary>
+        private static void WhenShown(Action open, Func<Form, bool> which, Action<Form> act)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && which(f));
                 if (shown == null) return;
                 timer.Stop();
                 act(shown);
@@ -67,16 +68,14 @@ namespace PMT.Tests
             timer.Dispose();
         }
 
-        private frmListe.ListeDto PlanOf(Action<frmListe> act)
+        private void PlanOf(Action<frmListe> act)
         {
-            frmListe.ListeDto dto = null;
-            WhenShown<frmListe>(form.cmdListe.PerformClick, plan =>
+            WhenShown(form.cmdListe.PerformClick, f => f is frmListe, shown =>
             {
-                dto = plan.listeDto;
+                var plan = (frmListe)shown;
                 act(plan);
                 plan.cmdLukk.PerformClick();
             });
-            return dto;
         }
 
         [Fact]
@@ -178,6 +177,29 @@ namespace PMT.Tests
         }
 
         [Fact]
+        public void PrintingThePlanPrintsEachRowOnce()
+        {
+            form.txtMnd.Text = "12";
+            var rowsLeft = new List<int>();
+            PlanOf(plan =>
+            {
+                var rows = plan.List1.Items.Count;
+                var document = plan.PrintDocument1;
+                document.PrintController = new PreviewPrintController();
+                // The header alone fills a page, so each page prints one row and must leave one fewer.
+                document.DefaultPageSettings.Margins = new Margins(100, 100, document.DefaultPageSettings.PaperSize.Height - 50, 0);
+                document.PrintPage += (s, e) =>
+                {
+                    rowsLeft.Add(((List<string>)typeof(frmListe).GetField("printList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(plan)).Count);
+                    if (rowsLeft.Count > rows) e.HasMorePages = false;
+                };
+                WhenShown(plan.cmdSkriv.PerformClick, f => f.Modal && f != plan, dialog => dialog.AcceptButton.PerformClick());
+            });
+
+            Assert.Equal(Enumerable.Range(0, 12 + 3 + 2).Reverse().Append(0), rowsLeft);
+        }
+
+        [Fact]
         public void ClosingThePlanSavesItsPositionForTheNextOpening()
         {
             PlanOf(plan => plan.Location = new System.Drawing.Point(300, 200));
@@ -228,7 +250,8 @@ namespace PMT.Tests
             form.mnuSprakEngelsk.PerformClick();
             form.Location = new System.Drawing.Point(220, 180);
 
-            form.mnuFilAvslutt.PerformClick();
+            form.BeginInvoke((Action)form.mnuFilAvslutt.PerformClick);
+            Application.Run(form);
 
             Assert.False(form.Visible);
             using (var next = Start())
