@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using PMT;
 using PMT.Properties;
 using Xunit;
 
@@ -68,6 +67,7 @@ namespace PMT.Tests
             timer.Dispose();
         }
 
+        /// <summary>Opens the plan through Betalingsplan, runs act on it and closes it through Lukk.</summary>
         private void PlanOf(Action<frmListe> act)
         {
             WhenShown(form.cmdListe.PerformClick, f => f is frmListe, shown =>
