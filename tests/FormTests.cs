@@ -67,15 +67,21 @@ namespace PMT.Tests
             timer.Dispose();
         }
 
-        /// <summary>Opens the plan through Betalingsplan, runs act on it and closes it through Lukk.</summary>
-        private void PlanOf(Action<frmListe> act)
+        /// <summary>
+        /// Opens the plan through Betalingsplan, runs act on it, closes it through Lukk and gives
+        /// its rows.
+        /// </summary>
+        private string[] PlanOf(Action<frmListe> act = null)
         {
+            string[] rows = null;
             WhenShown(form.cmdListe.PerformClick, f => f is frmListe, shown =>
             {
                 var plan = (frmListe)shown;
-                act(plan);
+                rows = plan.List1.Items.Cast<string>().ToArray();
+                act?.Invoke(plan);
                 plan.cmdLukk.PerformClick();
             });
+            return rows;
         }
 
         [Fact]
@@ -142,10 +148,8 @@ namespace PMT.Tests
         [Fact]
         public void PaymentPlanHasAMonthlyRowYearlySubtotalsAndATotal()
         {
-            string[] rows = null;
-            PlanOf(plan =>
+            var rows = PlanOf(plan =>
             {
-                rows = plan.List1.Items.Cast<string>().ToArray();
                 Assert.Equal("Nedbetalingsplan", plan.Text);
                 Assert.StartsWith("Periode-år", plan.lblTop.Text);
                 Assert.Equal(150, plan.Left);
@@ -168,8 +172,7 @@ namespace PMT.Tests
             form.chkYear.Checked = true;
             form.RadioButton2.Checked = true;
 
-            string[] rows = null;
-            PlanOf(plan => rows = plan.List1.Items.Cast<string>().ToArray());
+            var rows = PlanOf();
 
             Assert.Equal(300 + 25 * 3 + 2, rows.Length);
             Assert.StartsWith("12-25\t\t", rows[rows.Length - 6]);
@@ -222,9 +225,8 @@ namespace PMT.Tests
             Assert.Equal("&File", form.mnuFil.Text);
             Assert.Equal("Years", form.Label3.Text);
             Assert.False(form.mnuSprakNorsk.Checked);
-            string[] rows = null;
             var top = "";
-            PlanOf(plan => { rows = plan.List1.Items.Cast<string>().ToArray(); top = plan.lblTop.Text; });
+            var rows = PlanOf(plan => top = plan.lblTop.Text);
             Assert.StartsWith("Period-year", top);
             Assert.StartsWith("Year 1\t\t", rows[13]);
 
