@@ -163,13 +163,25 @@ namespace PMT
     
     	private void cmdRegn_Click(object sender, System.EventArgs e)
     	{
-    		Kalkuler();
+    		if (FeltUtfylt())
+    		{
+    			Kalkuler();
+    		}
+    	}
+    
+    	/// <summary>
+    	/// True when the loan and rate hold numbers and the period a number above 0; an empty field
+    	/// or a period of 0 can be neither calculated nor listed.
+    	/// </summary>
+    	private bool FeltUtfylt()
+    	{
+    		return double.TryParse(txtLan.Text, out _) && double.TryParse(txtRente.Text, out _) && short.TryParse(txtMnd.Text, out short mMnd) && mMnd > 0;
     	}
     
     	private void chkYear_CheckedChanged(object sender, System.EventArgs e)
     	{
     		//konverter år til måneder eller omnvendt
-    		short mMd = Convert.ToInt16(txtMnd.Text);
+    		short.TryParse(txtMnd.Text, out short mMd);
     		if ((!chkYear.Checked))
     		{
     			// Unchecking goes from years to months by multiplying by 12; checking divides, so
@@ -182,7 +194,8 @@ namespace PMT
     			mMd = (short)((int)mMd / 12);
     			Label3.Text = (Convert.ToBoolean(mActiveLang)) ? Resources.n1008 : Resources.n108;
     		}
-    		txtMnd.Text = Convert.ToString(mMd);
+    		// An empty field stays empty.
+    		txtMnd.Text = (txtMnd.Text == "") ? "" : Convert.ToString(mMd);
     	}
     
     	private void mnuOm5_Click(object sender, System.EventArgs e)
@@ -197,6 +210,10 @@ namespace PMT
     
     	private void cmdListe_Click(object sender, System.EventArgs e)
     	{
+    		if (!FeltUtfylt())
+    		{
+    			return;
+    		}
     		//Laster minnet med verdier som skal sendes videre til payment listing
     		frmListe.ListeDto mListeDto = new frmListe.ListeDto(Convert.ToInt32(txtLan.Text), Convert.ToDouble(txtRente.Text), Convert.ToInt16(txtMnd.Text), mActiveLang, chkYear.Checked, RadioButton1.Checked);
     
@@ -210,8 +227,8 @@ namespace PMT
     	private void Form1_Load(object sender, System.EventArgs e)
     	{
     		// Position defaults to 150,150 when the registry holds no value yet.
-    		Left = (int)Convert.ToInt16(Registry.GetValue(mRegisterSted, "Left", Convert.ToInt16(150)));
-    		Top = (int)Convert.ToInt16(Registry.GetValue(mRegisterSted, "Top", Convert.ToInt16(150)));
+    		Left = (int)Convert.ToInt16(Registry.GetValue(mRegisterSted, "Left", Convert.ToInt16(150)) ?? 150);
+    		Top = (int)Convert.ToInt16(Registry.GetValue(mRegisterSted, "Top", Convert.ToInt16(150)) ?? 150);
     
     		// Language defaults to Norwegian on first start.
     		mActiveLang = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Lang", Globals.MyLanguage.lNorwegian));

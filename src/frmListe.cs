@@ -97,8 +97,8 @@ namespace PMT
             FormsLanguage(listeDto.Lang);
             // The position is stored as a 16-bit value under mRegisterSted, and 150 is used when
             // nothing is stored yet.
-            this.Left = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Left2", Convert.ToInt16(150)));
-            this.Top = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Top2", Convert.ToInt16(150)));
+            this.Left = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Left2", Convert.ToInt16(150)) ?? 150);
+            this.Top = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Top2", Convert.ToInt16(150)) ?? 150);
 
             tall = 1;
             lblTop.Text = mTekst1;
@@ -243,10 +243,11 @@ namespace PMT
             var pHeigth = e.PageSettings.PrintableArea.Height;
             string tText = (!Convert.ToBoolean(listeDto.Lang)) ? PMT.Properties.Resources.n105 : PMT.Properties.Resources.n1005;
             string tRente = (!Convert.ToBoolean(listeDto.Lang)) ? PMT.Properties.Resources.n106 : PMT.Properties.Resources.n1006;
-            string tPeriode = (!Convert.ToBoolean(listeDto.Lang)) ? PMT.Properties.Resources.n107 : PMT.Properties.Resources.n1007;
+            // With CalcYear, Mnd counts years, so the period is labelled in years.
+            string tPeriode = (!Convert.ToBoolean(listeDto.Lang)) ? (listeDto.CalcYear ? PMT.Properties.Resources.n108 : PMT.Properties.Resources.n107) : (listeDto.CalcYear ? PMT.Properties.Resources.n1008 : PMT.Properties.Resources.n1007);
 
             string str2, str3, str4;
-            str2 = tText + ": " + Strings.StrDup(1, "\t") + string.Format(Convert.ToString(listeDto.Sum), "C0") + "\r\n";
+            str2 = tText + ": " + Strings.StrDup(1, "\t") + string.Format("{0:C0}", listeDto.Sum) + "\r\n";
             str3 = tRente + ": " + Strings.StrDup(1, "\t") + string.Format(Convert.ToString(listeDto.Rente), "C0") + "\r\n";
             str4 = tPeriode + ": " + Strings.StrDup(1, "\t") + string.Format(Convert.ToString(listeDto.Mnd), "C0") + "\r\n";
             e.Graphics.DrawString(str2 + "\r\n", printer, Brushes.Black, lmargin, topmargin);
@@ -272,9 +273,11 @@ namespace PMT
                 {
                     e.HasMorePages = true;
                     printList.RemoveRange(0, i + 1);
+                    printer.Dispose();
                     return;
                 }
             }
+            printer.Dispose();
         }
 
         public class ListeDto

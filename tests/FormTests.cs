@@ -103,6 +103,10 @@ namespace PMT.Tests
             Assert.StartsWith("kr", form.lblAvdrag.Text);
             Assert.Equal(3319, Amount(form.lblAvdrag));
             Assert.Equal(995844, Amount(form.Controls["lblTotal"]));
+
+            form.txtLan.Text = "";
+            form.cmdRegn.PerformClick();
+            Assert.Equal(3319, Amount(form.lblAvdrag));
         }
 
         [Fact]
@@ -143,6 +147,11 @@ namespace PMT.Tests
             form.chkYear.Checked = false;
             Assert.Equal("300", form.txtMnd.Text);
             Assert.Equal("Antall mnd.", form.Label3.Text);
+
+            form.txtMnd.Text = "";
+            form.chkYear.Checked = true;
+            Assert.Equal("", form.txtMnd.Text);
+            Assert.Equal("Antall år", form.Label3.Text);
         }
 
         [Fact]
@@ -177,6 +186,9 @@ namespace PMT.Tests
             Assert.Equal(300 + 25 * 3 + 2, rows.Length);
             Assert.StartsWith("12-25\t\t", rows[rows.Length - 6]);
             Assert.Equal(3311, Figures(rows[rows.Length - 6])[0]);
+
+            form.txtMnd.Text = "0";
+            Assert.Null(PlanOf());
         }
 
         [Fact]
