@@ -227,8 +227,8 @@ namespace PMT
     	private void Form1_Load(object sender, System.EventArgs e)
     	{
     		// Position defaults to 150,150 when the registry holds no value yet.
-    		Left = (int)Convert.ToInt16(Registry.GetValue(mRegisterSted, "Left", Convert.ToInt16(150)) ?? 150);
-    		Top = (int)Convert.ToInt16(Registry.GetValue(mRegisterSted, "Top", Convert.ToInt16(150)) ?? 150);
+    		Left = (int)Convert.ToInt16(Registry.GetValue(mRegisterSted, "Left", null) ?? Convert.ToInt16(150));
+    		Top = (int)Convert.ToInt16(Registry.GetValue(mRegisterSted, "Top", null) ?? Convert.ToInt16(150));
     
     		// Language defaults to Norwegian on first start.
     		mActiveLang = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Lang", Globals.MyLanguage.lNorwegian));

@@ -97,8 +97,8 @@ namespace PMT
             FormsLanguage(listeDto.Lang);
             // The position is stored as a 16-bit value under mRegisterSted, and 150 is used when
             // nothing is stored yet.
-            this.Left = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Left2", Convert.ToInt16(150)) ?? 150);
-            this.Top = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Top2", Convert.ToInt16(150)) ?? 150);
+            this.Left = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Left2", null) ?? Convert.ToInt16(150));
+            this.Top = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Top2", null) ?? Convert.ToInt16(150));
 
             tall = 1;
             lblTop.Text = mTekst1;
