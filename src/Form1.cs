@@ -1,15 +1,8 @@
 using System;
-using System.Diagnostics;
 using System.Windows.Forms;
 using PMT.Properties;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.FileIO;
-using static Microsoft.VisualBasic.Conversion;
-using static Microsoft.VisualBasic.Interaction;
-using static Microsoft.VisualBasic.CompilerServices.Operators;
-using static Microsoft.VisualBasic.Financial;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace PMT
 {
@@ -90,14 +83,14 @@ namespace PMT
     
     	private void Kalkuler()
     	{
-    		double mPmt, mNper, mRente;
-    		double mPv = 0f;
-    		double mFv = 0f;
+    		double mPv, mNper, mRente;
+    		double mPmt = 0;
+    		double mFv = 0;
     		DueDate mType;
     		// C0 formats as currency with no decimals in the current culture.
     		string lString = "{0:C0}";
-    		mPmt = Convert.ToDouble(txtLan.Text);
-    		mRente = Convert.ToDouble(txtRente.Text) / 100f;
+    		mPv = Convert.ToDouble(txtLan.Text);
+    		mRente = Convert.ToDouble(txtRente.Text) / 100;
     		if ((!chkYear.Checked))
     		{
     			mNper = Convert.ToDouble(txtMnd.Text);
@@ -106,7 +99,7 @@ namespace PMT
     		{
     			// With the year box checked the field holds years, so it is turned into months
     			// here; Pmt and the total always work in months.
-    			mNper = Convert.ToDouble(txtMnd.Text) * 12f;
+    			mNper = Convert.ToDouble(txtMnd.Text) * 12;
     		}
     		// RadioButton1 is end of period, so anything else means payment at the start, which
     		// gives a slightly smaller payment.
@@ -122,12 +115,12 @@ namespace PMT
     		// Pmt takes the loan as a negative present value so the payment comes out positive.
     		// Rate is yearly percent over 12, e.g. 3 gives 0.0025 per month; 700000 over 300
     		// months at end of period gives about 3320 a month.
-    		mPv = Financial.Pmt(mRente / 12f, mNper, -(mPmt), mFv, mType);
+    		mPmt = Financial.Pmt(mRente / 12, mNper, -(mPv), mFv, mType);
     
-    		lblAvdrag.Text = string.Format(Convert.ToString(lString), mPv);
+    		lblAvdrag.Text = string.Format(lString, mPmt);
     		// Total is payment times months, so it includes interest and is the full amount paid
     		// back.
-    		lblTotal.Text = string.Format(Convert.ToString(lString), mPv * mNper);
+    		lblTotal.Text = string.Format(lString, mPmt * mNper);
     	}
     
     	private void txtLan_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -145,7 +138,7 @@ namespace PMT
     	private void txtRente_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
     	{
     		//Stopper alt annet enn tall
-    		if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (e.KeyChar != Conversions.ToChar(",")))
+    		if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (e.KeyChar != ','))
     		{
     			e.Handled = true;
     		}
@@ -154,7 +147,7 @@ namespace PMT
     		//Komma kan ikke være her mer enn en plass
     		TextBox lTxb = (TextBox)sender;
     		// A second comma is refused when the box already holds one.
-    		if ((e.KeyChar == Conversions.ToChar(",")) && lTxb.Text.IndexOf(",") > -1)
+    		if ((e.KeyChar == ',') && lTxb.Text.IndexOf(",") > -1)
     		{
     			// only allowed one decimal
     			e.Handled = true;
@@ -186,12 +179,12 @@ namespace PMT
     		{
     			// Unchecking goes from years to months by multiplying by 12; checking divides, so
     			// 300 months becomes 25 years but 310 becomes 25 and the spare months are lost.
-    			mMd = (short)((int)mMd * 12);
+    			mMd = (short)(mMd * 12);
     			Label3.Text = (Convert.ToBoolean(mActiveLang)) ? Resources.n1007 : Resources.n107;
     		}
     		else
     		{
-    			mMd = (short)((int)mMd / 12);
+    			mMd = (short)(mMd / 12);
     			Label3.Text = (Convert.ToBoolean(mActiveLang)) ? Resources.n1008 : Resources.n108;
     		}
     		// An empty field stays empty.
@@ -227,8 +220,8 @@ namespace PMT
     	private void Form1_Load(object sender, System.EventArgs e)
     	{
     		// Position defaults to 150,150 when the registry holds no value yet.
-    		Left = (int)Convert.ToInt16(Registry.GetValue(mRegisterSted, "Left", null) ?? Convert.ToInt16(150));
-    		Top = (int)Convert.ToInt16(Registry.GetValue(mRegisterSted, "Top", null) ?? Convert.ToInt16(150));
+    		Left = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Left", null) ?? Convert.ToInt16(150));
+    		Top = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Top", null) ?? Convert.ToInt16(150));
     
     		// Language defaults to Norwegian on first start.
     		mActiveLang = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Lang", Globals.MyLanguage.lNorwegian));
