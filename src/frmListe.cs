@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Forms.VisualStyles;
 using static PMT.Globals;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using System.Drawing.Printing;
 
@@ -15,8 +12,8 @@ namespace PMT
 {
     public partial class frmListe : Form
     {
-        string mTekst1;
-        string mTekst2;
+        string mTopText;
+        string mYearText;
         private string mRegisterSted = PMT.Properties.Resources.RegisterSted;
         private string mPrintText;
         private List<string> printList;
@@ -41,9 +38,9 @@ namespace PMT
             {
                 case (int)MyLanguage.lNorwegian:
                     {
-                        mTekst1 = "Periode-år" + sSpace(16) + "Å betale" + sSpace(18) + "Avdrag" + sSpace(23) + "Renter" + sSpace(20) + "Restgjeld";
+                        mTopText = "Periode-år" + sSpace(16) + "Å betale" + sSpace(18) + "Avdrag" + sSpace(23) + "Renter" + sSpace(20) + "Restgjeld";
                         // mPrintText is the column header for the printout and is spaced
-                        // separately from mTekst1, which goes in the on-screen label.
+                        // separately from mTopText, which goes in the on-screen label.
                         mPrintText = "Periode-år" + sSpace(13) + "Å betale" + sSpace(14) + "Avdrag" + sSpace(17) + "Renter" + sSpace(16) + "Restgjeld";
                         this.Text = "Nedbetalingsplan";
                         break;
@@ -51,7 +48,7 @@ namespace PMT
 
                 case (int)MyLanguage.lEnglish:
                     {
-                        mTekst1 = "Period-year" + sSpace(13) + "Monthly" + sSpace(23) + "Pay" + sSpace(25) + "Interest" + sSpace(20) + "Rest";
+                        mTopText = "Period-year" + sSpace(13) + "Monthly" + sSpace(23) + "Pay" + sSpace(25) + "Interest" + sSpace(20) + "Rest";
                         mPrintText = "Period-year" + sSpace(12) + "Monthly" + sSpace(15) + "Pay" + sSpace(21) + "Interest" + sSpace(15) + "Rest";
                         this.Text = "Periods";
                         break;
@@ -59,7 +56,7 @@ namespace PMT
             }
             cmdSkriv.Text = (!Convert.ToBoolean(language)) ? PMT.Properties.Resources.n126 : PMT.Properties.Resources.n1026;
             cmdLukk.Text = (!Convert.ToBoolean(language)) ? PMT.Properties.Resources.n114 : PMT.Properties.Resources.n1014;
-            mTekst2 = (!Convert.ToBoolean(language)) ? PMT.Properties.Resources.n109 : PMT.Properties.Resources.n1009;
+            mYearText = (!Convert.ToBoolean(language)) ? PMT.Properties.Resources.n109 : PMT.Properties.Resources.n1009;
         }
 
         /// <summary>
@@ -68,7 +65,6 @@ namespace PMT
         string sSpace(int SpaceCount)
         {
 
-            string functionReturnValue = null;
             // lagrer antall space i en string
             string myString = "";
             for (int j = 0; j < SpaceCount; j++)
@@ -76,19 +72,18 @@ namespace PMT
                 myString = myString + " ";
             }
 
-            functionReturnValue = myString;
-            return functionReturnValue;
+            return myString;
         }
 
         void frmListe_Load(object sender, EventArgs e)
         {
-            string temp = "";
-            double payment, monthlyPay, thisPayment, interest;
+            string tabAfterTotal = "";
+            double nper, monthlyPay, thisPayment, interest;
             int tall, cnt = 0;
             double accumInterest = 0, accumPayment = 0, accumTot = 0;
             double totInterest, totPayment, totMonthly;
-            string str1;
-            str1 = "{0:N0}";
+            string numberFormat;
+            numberFormat = "{0:N0}";
 
             string mTabList = "\t\t";
 
@@ -101,7 +96,7 @@ namespace PMT
             this.Top = Convert.ToInt16(Registry.GetValue(mRegisterSted, "Top2", null) ?? Convert.ToInt16(150));
 
             tall = 1;
-            lblTop.Text = mTekst1;
+            lblTop.Text = mTopText;
 
             totInterest = 0;
             // Rente arrives as a yearly percent; it becomes a fraction here and is divided by 12
@@ -110,12 +105,12 @@ namespace PMT
             // tar ikke hensyn til noen parametere i mnd
             if ((listeDto.CalcYear == false))
             {
-                payment = listeDto.Mnd;
+                nper = listeDto.Mnd;
             }
             else
             {
                 // With CalcYear, Mnd counts years, so 20 gives 240 monthly payments.
-                payment = listeDto.Mnd * 12;
+                nper = listeDto.Mnd * 12;
             }
             totPayment = 0;
 
@@ -129,13 +124,13 @@ namespace PMT
 
             // Pmt returns a negative amount for a positive loan, so Abs gives the fixed payment
             // shown on every row.
-            monthlyPay = Math.Abs(-Financial.Pmt(rente / 12, payment, sum, 0, usedDueDate));
+            monthlyPay = Math.Abs(Financial.Pmt(rente / 12, nper, sum, 0, usedDueDate));
             totMonthly = 0;
-            for (int i = 1; i <= payment; i++)
+            for (int i = 1; i <= nper; i++)
             {
-                // Principal part of payment i, which runs from 1 to payment; the loan is passed
+                // Principal part of payment i, which runs from 1 to nper; the loan is passed
                 // negative so the result comes out positive.
-                thisPayment = Financial.PPmt(rente / 12, i, payment, -sum, 0, usedDueDate);
+                thisPayment = Financial.PPmt(rente / 12, i, nper, -sum, 0, usedDueDate);
                 thisPayment = Math.Floor((thisPayment + 0.005) * 100) / 100;
                 // Interest is what is left of the fixed payment after the principal part.
                 interest = monthlyPay - thisPayment;
@@ -149,25 +144,25 @@ namespace PMT
                 accumPayment = accumPayment + thisPayment;
                 accumTot = accumTot + monthlyPay;
                 // Both separators are reset to two tabs each month before the width check.
-                temp = mTabList = "\t\t";
+                tabAfterTotal = mTabList = "\t\t";
                 // Once the year's payment total passes 1,000,000, the wider figure on the subtotal
                 // line is followed by one tab in place of two.
                 if (accumTot > 1000000)
                 {
-                    temp = "\t";
+                    tabAfterTotal = "\t";
                 }
 
                 cnt = cnt + 1;
 
                 // A label such as "03-2" means month 3 of year 2; the last column is the sum less
                 // all principal paid so far.
-                List1.Items.Add(cnt.ToString("D2") + "-" + tall + mTabList + string.Format(str1, monthlyPay) + mTabList + string.Format(str1, thisPayment) + mTabList + string.Format(str1, interest) + mTabList + string.Format(str1, sum - totPayment));
+                List1.Items.Add(cnt.ToString("D2") + "-" + tall + mTabList + string.Format(numberFormat, monthlyPay) + mTabList + string.Format(numberFormat, thisPayment) + mTabList + string.Format(numberFormat, interest) + mTabList + string.Format(numberFormat, sum - totPayment));
                 // After every twelfth month a year subtotal is added and the yearly sums reset;
                 // months after the last full year get no subtotal of their own.
                 if (cnt == 12)
                 {
                     List1.Items.Add("———————————————————————————————————————————————————————————————————————");
-                    List1.Items.Add(mTekst2 + " " + tall + mTabList + string.Format(str1, accumTot) + temp + string.Format(str1, accumPayment) + mTabList + string.Format(str1, accumInterest));
+                    List1.Items.Add(mYearText + " " + tall + mTabList + string.Format(numberFormat, accumTot) + tabAfterTotal + string.Format(numberFormat, accumPayment) + mTabList + string.Format(numberFormat, accumInterest));
                     List1.Items.Add("———————————————————————————————————————————————————————————————————————");
                     tall = tall + 1;
                     accumPayment = 0;
@@ -182,10 +177,10 @@ namespace PMT
             // passes 1,000,000.
             if (totMonthly > 1000000)
             {
-                temp = "\t";
+                tabAfterTotal = "\t";
             }
 
-            List1.Items.Add("Total " + mTabList + string.Format(str1, totMonthly) + temp + string.Format(str1, totPayment) + mTabList + string.Format(str1, totInterest));
+            List1.Items.Add("Total " + mTabList + string.Format(numberFormat, totMonthly) + tabAfterTotal + string.Format(numberFormat, totPayment) + mTabList + string.Format(numberFormat, totInterest));
             List1.Items.Add("———————————————————————————————————————————————————————————————————————");
 
 
@@ -235,49 +230,47 @@ namespace PMT
         void PrintDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             int lmargin, topmargin;
-            Font printer = new Font("Microsoft Sans Serif", 8, FontStyle.Bold);
+            Font printFont = new Font("Microsoft Sans Serif", 8, FontStyle.Bold);
             lmargin = PrintDocument1.DefaultPageSettings.Margins.Left;
             topmargin = PrintDocument1.DefaultPageSettings.Margins.Top;
             e.PageSettings.PaperSize = new PaperSize("A4", 850, 1100);
-            var pWidth = e.PageSettings.PrintableArea.Width;
-            var pHeigth = e.PageSettings.PrintableArea.Height;
-            string tText = (!Convert.ToBoolean(listeDto.Lang)) ? PMT.Properties.Resources.n105 : PMT.Properties.Resources.n1005;
+            string tSum = (!Convert.ToBoolean(listeDto.Lang)) ? PMT.Properties.Resources.n105 : PMT.Properties.Resources.n1005;
             string tRente = (!Convert.ToBoolean(listeDto.Lang)) ? PMT.Properties.Resources.n106 : PMT.Properties.Resources.n1006;
             // With CalcYear, Mnd counts years, so the period is labelled in years.
             string tPeriode = (!Convert.ToBoolean(listeDto.Lang)) ? (listeDto.CalcYear ? PMT.Properties.Resources.n108 : PMT.Properties.Resources.n107) : (listeDto.CalcYear ? PMT.Properties.Resources.n1008 : PMT.Properties.Resources.n1007);
 
-            string str2, str3, str4;
-            str2 = tText + ": " + Strings.StrDup(1, "\t") + string.Format("{0:C0}", listeDto.Sum) + "\r\n";
-            str3 = tRente + ": " + Strings.StrDup(1, "\t") + string.Format(Convert.ToString(listeDto.Rente), "C0") + "\r\n";
-            str4 = tPeriode + ": " + Strings.StrDup(1, "\t") + string.Format(Convert.ToString(listeDto.Mnd), "C0") + "\r\n";
-            e.Graphics.DrawString(str2 + "\r\n", printer, Brushes.Black, lmargin, topmargin);
-            topmargin = topmargin + printer.Height + 0;
-            e.Graphics.DrawString(str3 + "\r\n", printer, Brushes.Black, lmargin, topmargin);
-            topmargin = topmargin + printer.Height + 0;
-            e.Graphics.DrawString(str4 + "\r\n", printer, Brushes.Black, lmargin, topmargin);
-            topmargin = topmargin + printer.Height + 0;
-            e.Graphics.DrawString("——————————————————————————————" + "\r\n", printer, Brushes.Black, lmargin, topmargin);
-            topmargin = topmargin + printer.Height * 2;
-            e.Graphics.DrawString(mPrintText + "\r\n", printer, Brushes.Black, lmargin, topmargin);
-            topmargin = topmargin + printer.Height + 0;
-            e.Graphics.DrawString("———————————————————————————————————————————————————————————————————————" + "\r\n", printer, Brushes.Black, lmargin, topmargin);
-            topmargin = topmargin + printer.Height + 0;
+            string sumLine, renteLine, periodeLine;
+            sumLine = tSum + ": \t" + string.Format("{0:C0}", listeDto.Sum) + "\r\n";
+            renteLine = tRente + ": \t" + Convert.ToString(listeDto.Rente) + "\r\n";
+            periodeLine = tPeriode + ": \t" + Convert.ToString(listeDto.Mnd) + "\r\n";
+            e.Graphics.DrawString(sumLine + "\r\n", printFont, Brushes.Black, lmargin, topmargin);
+            topmargin = topmargin + printFont.Height;
+            e.Graphics.DrawString(renteLine + "\r\n", printFont, Brushes.Black, lmargin, topmargin);
+            topmargin = topmargin + printFont.Height;
+            e.Graphics.DrawString(periodeLine + "\r\n", printFont, Brushes.Black, lmargin, topmargin);
+            topmargin = topmargin + printFont.Height;
+            e.Graphics.DrawString("——————————————————————————————" + "\r\n", printFont, Brushes.Black, lmargin, topmargin);
+            topmargin = topmargin + printFont.Height * 2;
+            e.Graphics.DrawString(mPrintText + "\r\n", printFont, Brushes.Black, lmargin, topmargin);
+            topmargin = topmargin + printFont.Height;
+            e.Graphics.DrawString("———————————————————————————————————————————————————————————————————————" + "\r\n", printFont, Brushes.Black, lmargin, topmargin);
+            topmargin = topmargin + printFont.Height;
 
             for (int i = 0; i < printList.Count; i++)
             {
-                e.Graphics.DrawString(printList[i], printer, Brushes.Black, lmargin, topmargin);
-                topmargin = topmargin + printer.Height;
+                e.Graphics.DrawString(printList[i], printFont, Brushes.Black, lmargin, topmargin);
+                topmargin = topmargin + printFont.Height;
                 // When a row passes the bottom margin, another page is requested and rows up to
                 // and including index i are dropped so the next call continues after it.
                 if (topmargin > e.MarginBounds.Bottom)
                 {
                     e.HasMorePages = true;
                     printList.RemoveRange(0, i + 1);
-                    printer.Dispose();
+                    printFont.Dispose();
                     return;
                 }
             }
-            printer.Dispose();
+            printFont.Dispose();
         }
 
         public class ListeDto
