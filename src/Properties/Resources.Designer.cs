@@ -48,7 +48,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Bruker N1001.
+        ///   Looks up a localized string similar to Annuity loan calculator.
         /// </summary>
         internal static string n1001 {
             get {
@@ -57,7 +57,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Avslutt.
+        ///   Looks up a localized string similar to Payment per month.
         /// </summary>
         internal static string n1002 {
             get {
@@ -75,7 +75,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alle celler er satt sammen.
+        ///   Looks up a localized string similar to Calculate.
         /// </summary>
         internal static string n1004 {
             get {
@@ -84,7 +84,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to (Total) Sum.
+        ///   Looks up a localized string similar to Loan amount.
         /// </summary>
         internal static string n1005 {
             get {
@@ -93,7 +93,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Rente.
+        ///   Looks up a localized string similar to Interest%.
         /// </summary>
         internal static string n1006 {
             get {
@@ -102,7 +102,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Periode(tid).
+        ///   Looks up a localized string similar to Months.
         /// </summary>
         internal static string n1007 {
             get {
@@ -111,7 +111,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Beløpet avheng av sum, rente og tid!.
+        ///   Looks up a localized string similar to Years.
         /// </summary>
         internal static string n1008 {
             get {
@@ -120,7 +120,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sum.
+        ///   Looks up a localized string similar to Year.
         /// </summary>
         internal static string n1009 {
             get {
@@ -129,7 +129,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to  kr.
+        ///   Looks up a localized string similar to Annuitetslån kalkulator.
         /// </summary>
         internal static string n101 {
             get {
@@ -138,7 +138,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Monthly.
+        ///   Looks up a localized string similar to Due at end of month.
         /// </summary>
         internal static string n1010 {
             get {
@@ -147,7 +147,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pay.
+        ///   Looks up a localized string similar to Due at start of month.
         /// </summary>
         internal static string n1011 {
             get {
@@ -156,7 +156,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Årtall.
+        ///   Looks up a localized string similar to Payment plan.
         /// </summary>
         internal static string n1013 {
             get {
@@ -180,7 +180,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Lang.
+        ///   Looks up a localized string similar to Exit.
         /// </summary>
         internal static string n1016 {
             get {
@@ -189,7 +189,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Format.
+        ///   Looks up a localized string similar to &amp;Language.
         /// </summary>
         internal static string n1017 {
             get {
@@ -198,7 +198,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Beregn slutt på perioden.
+        ///   Looks up a localized string similar to Norwegian.
         /// </summary>
         internal static string n1018 {
             get {
@@ -207,7 +207,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Beregn tiden.
+        ///   Looks up a localized string similar to English.
         /// </summary>
         internal static string n1019 {
             get {
@@ -216,7 +216,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to MND i onget form.
+        ///   Looks up a localized string similar to Avdrag pr. mnd..
         /// </summary>
         internal static string n102 {
             get {
@@ -225,7 +225,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Beregn i år.
+        ///   Looks up a localized string similar to &amp;About.
         /// </summary>
         internal static string n1020 {
             get {
@@ -234,7 +234,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Norwegian.
+        ///   Looks up a localized string similar to Version .
         /// </summary>
         internal static string n1021 {
             get {
@@ -243,7 +243,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Utilgjengelig.
+        ///   Looks up a localized string similar to Made by .
         /// </summary>
         internal static string n1022 {
             get {
@@ -252,7 +252,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Kan ikke slå sammen cellen med seg selv.
+        ///   Looks up a localized string similar to Copyright© JJ Software.
         /// </summary>
         internal static string n1023 {
             get {
@@ -261,7 +261,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to    Left.
+        ///   Looks up a localized string similar to Send e-mail.
         /// </summary>
         internal static string n1024 {
             get {
@@ -294,7 +294,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Format er ikke godkjent!.
+        ///   Looks up a localized string similar to Regn ut.
         /// </summary>
         internal static string n104 {
             get {
@@ -303,7 +303,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sum.
+        ///   Looks up a localized string similar to Lånesum.
         /// </summary>
         internal static string n105 {
             get {
@@ -312,7 +312,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Rente.
+        ///   Looks up a localized string similar to Rente%.
         /// </summary>
         internal static string n106 {
             get {
@@ -321,7 +321,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to År.
+        ///   Looks up a localized string similar to Antall mnd..
         /// </summary>
         internal static string n107 {
             get {
@@ -330,7 +330,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Bruk tusenskilleren mellom 000-xxx xxx xxx 000.
+        ///   Looks up a localized string similar to Antall år.
         /// </summary>
         internal static string n108 {
             get {
@@ -339,7 +339,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sum.
+        ///   Looks up a localized string similar to År.
         /// </summary>
         internal static string n109 {
             get {
@@ -348,7 +348,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Kan ikke være tom.
+        ///   Looks up a localized string similar to Forfall i slutten av mnd..
         /// </summary>
         internal static string n110 {
             get {
@@ -357,7 +357,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto timer.
+        ///   Looks up a localized string similar to Forfall i begynnelsen av mnd..
         /// </summary>
         internal static string n111 {
             get {
@@ -366,7 +366,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to År.
+        ///   Looks up a localized string similar to Betalingsplan.
         /// </summary>
         internal static string n113 {
             get {
@@ -384,7 +384,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Interest rate.
+        ///   Looks up a localized string similar to &amp;Fil.
         /// </summary>
         internal static string n115 {
             get {
@@ -393,7 +393,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Period(time).
+        ///   Looks up a localized string similar to Avslutt.
         /// </summary>
         internal static string n116 {
             get {
@@ -402,7 +402,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Beregn.
+        ///   Looks up a localized string similar to &amp;Språk.
         /// </summary>
         internal static string n117 {
             get {
@@ -411,7 +411,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tar opp i bonde.
+        ///   Looks up a localized string similar to Norsk.
         /// </summary>
         internal static string n118 {
             get {
@@ -420,7 +420,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tiden kan bare stå åpent i 1460 timer!&lt;br /&gt;&lt;br /&gt;Du har fått kr 1000,- som sikkerhet for at dette er leverst innen nevnte tid!.
+        ///   Looks up a localized string similar to Engelsk.
         /// </summary>
         internal static string n119 {
             get {
@@ -435,7 +435,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Innlevering.
+        ///   Looks up a localized string similar to Versjon .
         /// </summary>
         internal static string n121 {
             get {
@@ -444,7 +444,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Avsluttning.
+        ///   Looks up a localized string similar to Laget av .
         /// </summary>
         internal static string n122 {
             get {
@@ -453,7 +453,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Innlevering.
+        ///   Looks up a localized string similar to Copyright© JJ Software.
         /// </summary>
         internal static string n123 {
             get {
@@ -462,7 +462,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Clean.
+        ///   Looks up a localized string similar to Send epost.
         /// </summary>
         internal static string n124 {
             get {
@@ -471,7 +471,7 @@ namespace PMT.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Kalkulator.
+        ///   Looks up a localized string similar to Besøk JJ Software.
         /// </summary>
         internal static string n125 {
             get {
