@@ -266,8 +266,7 @@ namespace PMT
                 {
                     e.HasMorePages = true;
                     printList.RemoveRange(0, i + 1);
-                    printFont.Dispose();
-                    return;
+                    break;
                 }
             }
             printFont.Dispose();
